@@ -62,34 +62,32 @@ namespace GoogleMobileAds.Api
 			}
 		}
 
-		//Raises the loaded event with the first held ad of a requested format, else the failure
+		//Raises the loaded event with the first held ad of a requested format; an empty ad unit ID, or
+		//no such ad ("No fill"), raises the failure
 		public void LoadAd(AdRequest adRequest)
 		{
-			if (string.IsNullOrEmpty(request.adUnitID))
+			if (!string.IsNullOrEmpty(request.adUnitID))
 			{
-				OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs { Message = "Invalid ad unit ID" });
-				return;
-			}
-			foreach (object ad in Ads)
-			{
-				if (request.appInstall && ad is NativeAppInstallAd appInstallAd)
+				foreach (object ad in Ads)
 				{
-					OnNativeAppInstallAdLoaded?.Invoke(this, new NativeAppInstallAdEventArgs { nativeAd = appInstallAd });
-					return;
-				}
-				if (request.content && ad is NativeContentAd contentAd)
-				{
-					OnNativeContentAdLoaded?.Invoke(this, new NativeContentAdEventArgs { nativeAd = contentAd });
-					return;
+					if (request.appInstall && ad is NativeAppInstallAd appInstallAd)
+					{
+						OnNativeAppInstallAdLoaded?.Invoke(this, new NativeAppInstallAdEventArgs { nativeAd = appInstallAd });
+						return;
+					}
+					if (request.content && ad is NativeContentAd contentAd)
+					{
+						OnNativeContentAdLoaded?.Invoke(this, new NativeContentAdEventArgs { nativeAd = contentAd });
+						return;
+					}
 				}
 			}
-			OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs { Message = "No fill" });
+			OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs());
 		}
 	}
 
 	public class AdFailedToLoadEventArgs : EventArgs
 	{
-		public string Message;
 	}
 
 	public class NativeAppInstallAdEventArgs : EventArgs
