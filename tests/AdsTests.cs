@@ -27,8 +27,12 @@ public class AdsTests : IDisposable
 		["completeAD"] = LanteVexADS.Complete_AD,
 	};
 
-	public AdsTests()
+	//Puts back what a test changed: ad removal, both once flags, the codes, the held native ads and
+	//the networks' readiness
+	public void Dispose()
 	{
+		PlayerPrefs.SetInt("ADSUNLOCK", 0);
+		PelreVexInitialization.once = false;
 		LanteVexADS.once = false;
 		LanteVexADS.adsAreReady = false;
 		foreach (string field in placements.Keys)
@@ -36,11 +40,10 @@ public class AdsTests : IDisposable
 			typeof(LanteVexADS).GetField(field).SetValue(null, string.Empty);
 		}
 		AdLoader.Ads.Clear();
-	}
-
-	public void Dispose()
-	{
-		PlayerPrefs.SetInt("ADSUNLOCK", 0);
+		Admob.Instance().initAdmob(null, null);
+		Advertisement.Initialize(null);
+		HeyzapAds.Start(null, HeyzapAds.FLAG_NO_OPTIONS);
+		Vungle.init(null, new string[0]);
 		Directory.Delete(folder, true);
 	}
 
