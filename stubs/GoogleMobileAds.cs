@@ -1,5 +1,6 @@
 // Stand-in for the Google Mobile Ads plugin's native ads (GoogleMobileAds.Api). It serves only the
-// ads that the example or a test puts into AdLoader.Ads; nothing is fetched or shown.
+// ads that the example or a test puts into AdLoader.Ads; nothing is fetched or shown. As on a device,
+// its events arrive on a thread of its own.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -63,7 +64,7 @@ namespace GoogleMobileAds.Api
 		}
 
 		//Raises the loaded event with the first held ad of a requested format; an empty ad unit ID, or
-		//no such ad ("No fill"), raises the failure
+		//no such ad ("No fill"), raises the failure; each off the main thread
 		public void LoadAd(AdRequest adRequest)
 		{
 			if (!string.IsNullOrEmpty(request.adUnitID))
@@ -72,17 +73,17 @@ namespace GoogleMobileAds.Api
 				{
 					if (request.appInstall && ad is NativeAppInstallAd appInstallAd)
 					{
-						OnNativeAppInstallAdLoaded?.Invoke(this, new NativeAppInstallAdEventArgs { nativeAd = appInstallAd });
+						Engine.OffMainThread(() => OnNativeAppInstallAdLoaded?.Invoke(this, new NativeAppInstallAdEventArgs { nativeAd = appInstallAd }));
 						return;
 					}
 					if (request.content && ad is NativeContentAd contentAd)
 					{
-						OnNativeContentAdLoaded?.Invoke(this, new NativeContentAdEventArgs { nativeAd = contentAd });
+						Engine.OffMainThread(() => OnNativeContentAdLoaded?.Invoke(this, new NativeContentAdEventArgs { nativeAd = contentAd }));
 						return;
 					}
 				}
 			}
-			OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs());
+			Engine.OffMainThread(() => OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs()));
 		}
 	}
 

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine, UnityEngine.UI): game objects, components, the engine's
 // Start/Update loop, PlayerPrefs kept in memory, Debug.Log on the console, and WWW downloads.
-// Nothing is drawn; a texture only holds its bytes.
+// Nothing is drawn; a texture only holds its bytes. SetActive refuses a thread other than the main one.
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
@@ -50,6 +50,10 @@ namespace UnityEngine
 
 		public void SetActive(bool value)
 		{
+			if (Engine.offMainThread)
+			{
+				throw new System.InvalidOperationException("SetActive can only be called from the main thread.");
+			}
 			activeSelf = value;
 		}
 
@@ -86,6 +90,29 @@ namespace UnityEngine
 	public static class Engine
 	{
 		internal static readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
+
+		//True on a thread that an SDK stand-in calls back on
+		[System.ThreadStatic]
+		internal static bool offMainThread;
+
+		//Runs an SDK's callback on its own thread and waits for it; an exception there is logged
+		internal static void OffMainThread(System.Action callback)
+		{
+			System.Threading.Thread thread = new System.Threading.Thread(() =>
+			{
+				offMainThread = true;
+				try
+				{
+					callback();
+				}
+				catch (System.Exception e)
+				{
+					Debug.Log(e.Message);
+				}
+			});
+			thread.Start();
+			thread.Join();
+		}
 
 		public static void Frame()
 		{
