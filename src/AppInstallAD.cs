@@ -18,6 +18,7 @@ public class AppInstallAD : MonoBehaviour
 
 	NativeAppInstallAd appInstallAd;//App Install Ad
 	bool appInstallAdLoaded = false;//Check Install Ad loaded -flag
+	bool appInstallAdFailed = false;//Check Install Ad failed -flag
 
 	// Use this for initialization
 	void Start()
@@ -40,11 +41,14 @@ public class AppInstallAD : MonoBehaviour
 			//Reinitialize appInstallAdLoaded flag
 			appInstallAdLoaded = false;
 
+			//Activate Ad GUI
+			AdContainer.SetActive(true);
+
 			//Display Ad
 			//Heading Text
 			string headingText = appInstallAd.GetHeadlineText();
-			// Filling the UI waits for Update because the load event may arrive off the main
-			// thread, where Unity objects should not be touched; the handler only stores the ad
+			// Showing and filling the UI wait for Update because the load event may arrive off the
+			// main thread, where Unity objects should not be touched; the handler only stores the ad
 			// and raises the flag.
 			adHeadingText.text = headingText;
 
@@ -64,14 +68,18 @@ public class AppInstallAD : MonoBehaviour
 			//Body Text
 			appInstallAd.RegisterBodyTextGameObject(adBodyText.gameObject);
 		}
+
+		//Check App Install Ad failed
+		if (appInstallAdFailed)
+		{
+			appInstallAdFailed = false;
+			AdContainer.SetActive(false);
+		}
 	}
 
 	//Google Mobile Event - on Ad Loaded
 	void HandleNativeAppInstallAdLoaded(object sender, NativeAppInstallAdEventArgs args)
 	{
-		//Activate Ad GUI
-		AdContainer.SetActive(true);
-
 		//Reference Ad From args
 		appInstallAd = args.nativeAd;
 
@@ -84,8 +92,8 @@ public class AppInstallAD : MonoBehaviour
 	//Google Mobile Event - on Ad failed to Load
 	void HandleNativeAdFailed(object sender, AdFailedToLoadEventArgs args)
 	{
-		// A failed load hides the container so empty placeholders never show.
-		AdContainer.SetActive(false);
+		// A failed load flags the container to be hidden in Update, so empty placeholders never show.
+		appInstallAdFailed = true;
 	}
 
 	/// <summary>

@@ -24,6 +24,7 @@ public class ContentAD : MonoBehaviour
 
 	NativeContentAd contentAd;//Content Ad Info
 	bool contentAdLoaded = false;//Flag - Is Ad Loaded
+	bool contentAdFailed = false;//Flag - Ad failed to load
 
 	// Use this for initialization
 	void Start()
@@ -43,6 +44,10 @@ public class ContentAD : MonoBehaviour
 		{
 			//Set flag false
 			contentAdLoaded = false;
+
+			//Activate Ads GUI here, on the main thread; the load event may arrive off it
+			AdContainer.SetActive(true);
+			AdContainer02.SetActive(true);
 
 			//Get Ad Grphics from retrieved Ad Container
 			//Headline Text
@@ -81,6 +86,14 @@ public class ContentAD : MonoBehaviour
 
 		}
 
+		//Check Ad failed - Deactivate Ad GUI
+		if (contentAdFailed)
+		{
+			contentAdFailed = false;
+			AdContainer.SetActive(false);
+			AdContainer02.SetActive(false);
+		}
+
 
 	}
 
@@ -90,12 +103,6 @@ public class ContentAD : MonoBehaviour
 	//Content Ad Loaded
 	void HandleNativeContentAdLoaded(object sender, NativeContentAdEventArgs args)
 	{
-		//Activate Ads GUI
-		AdContainer.SetActive(true);
-
-		//Activate Ads GUI
-		AdContainer02.SetActive(true);
-
 		//Set Ad retrieved from args
 		contentAd = args.nativeAd;
 
@@ -108,11 +115,8 @@ public class ContentAD : MonoBehaviour
 	//Unable to load ad Handler
 	void HandleNativeAdFailed(object sender, AdFailedToLoadEventArgs args)
 	{
-		//Deactivate Ad GUI
-        AdContainer.SetActive(false);
-
-		//Deactivate Ad GUI
-        AdContainer02.SetActive(false);
+		//Flag Ad failed; Update deactivates the Ad GUI
+		contentAdFailed = true;
 	}
 
 	public void LoadAD()
