@@ -47,8 +47,8 @@ public class AppInstallAD : MonoBehaviour
 			//Display Ad
 			//Heading Text
 			string headingText = appInstallAd.GetHeadlineText();
-			// Showing and filling the UI wait for Update because the load event may arrive off the
-			// main thread, where Unity objects should not be touched; the handler only stores the ad
+			// Filling the UI waits for Update because the load event may arrive off the main
+			// thread, where Unity objects should not be touched; the handler only stores the ad
 			// and raises the flag.
 			adHeadingText.text = headingText;
 
