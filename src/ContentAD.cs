@@ -82,7 +82,7 @@ public class ContentAD : MonoBehaviour
 			contentAd.RegisterLogoImageGameObject(adIconQuad);
 
 			//Heading Text
-			contentAd.RegisterHeadlineTextGameObject(adIconQuad02);
+			contentAd.RegisterHeadlineTextGameObject(adHeadingText.gameObject);
 
 		}
 

@@ -287,7 +287,7 @@ public class AdsTests : IDisposable
 	}
 
 	[Fact]
-	public void TheContentAdFillsBothContainersAndRegistersTheQuads()
+	public void TheContentAdFillsBothContainersAndRegistersTheQuadAndTheHeading()
 	{
 		Initialize();
 		Texture2D image = new Texture2D(new byte[3]);
@@ -300,7 +300,7 @@ public class AdsTests : IDisposable
 			script.adAdvertiserText.text, script.adHeadingText02.text, script.adBodyText02.text, script.adAdvertiserText02.text });
 		Assert.Same(image, script.adIconQuad.GetComponent<MeshRenderer>().material.mainTexture);
 		Assert.Same(image, script.adIconQuad02.GetComponent<MeshRenderer>().material.mainTexture);
-		Assert.Equal(new[] { script.adIconQuad, script.adIconQuad02 }, new[] { ad.registered["logo"], ad.registered["headline"] });
+		Assert.Equal(new[] { script.adIconQuad, script.adHeadingText.gameObject }, new[] { ad.registered["logo"], ad.registered["headline"] });
 	}
 
 	[Theory]
