@@ -321,14 +321,12 @@ public class LanteVexADS : MonoBehaviour {
 
 
 				//Ad Object 01
-				string ad0_URL; //ad0_URL
 				// Needs at least four ad_placement nodes; fewer throws here or at a later index,
 				// and adsAreReady stays false.
 				Ads_Placements[0].TryGetValue("image_url",out image_url);//image_url
-				ad0_URL = image_url;//ad0_URL
 				// A missing image_url leaves image_url null, which WWW does not accept as an
 				// address.
-				WWW ad0image = new WWW(ad0_URL);//ad0image
+				WWW ad0image = new WWW(image_url);//ad0image
 				yield return ad0image;
 				Debug.Log ("02");
 
@@ -339,43 +337,28 @@ public class LanteVexADS : MonoBehaviour {
 				// can show a placeholder.
 				mainMenuAD.ad_Icon = ad0image.texture;
 
-				string head;//head
-
 				// TryGetValue writes null to the out field when the key is absent, so a missing
 				// heading becomes null rather than staying empty.
-				Ads_Placements[0].TryGetValue("heading_text",out heading_text);//head = heading_text
+				Ads_Placements[0].TryGetValue("heading_text",out heading_text);
 
-				head = heading_text;
-				mainMenuAD.ad_heading = head;
-
+				mainMenuAD.ad_heading = heading_text;
 
 
-				string bodyText;//bodyText
+
+				Ads_Placements[0].TryGetValue("body_text",out body_text);
+
+				mainMenuAD.ad_body = body_text;
 
 
-				Ads_Placements[0].TryGetValue("body_text",out body_text);//bodyText = body_text
-
-				bodyText = body_text;
-				mainMenuAD.ad_body = bodyText;
-
-
-				string linkText;//linkText
-
-
-				Ads_Placements[0].TryGetValue("game_link",out game_link);//linkText = game_link
-				linkText = game_link;
-				mainMenuAD.ad_link = linkText;
+				Ads_Placements[0].TryGetValue("game_link",out game_link);
+				mainMenuAD.ad_link = game_link;
 
 
 
 				//Ad Object 02
 
-				string ad1_URL;//ad1_URL
-
-				Ads_Placements[1].TryGetValue("image_url",out image_url);//ad1_URL = image_url
-
-				ad1_URL = image_url;
-				WWW ad1image = new WWW(ad1_URL);//ad1image
+				Ads_Placements[1].TryGetValue("image_url",out image_url);
+				WWW ad1image = new WWW(image_url);//ad1image
 				yield return ad1image;
 				Debug.Log ("03");
 
@@ -383,37 +366,28 @@ public class LanteVexADS : MonoBehaviour {
 
 
 
-				Ads_Placements[1].TryGetValue("heading_text", out heading_text);//head = heading_text
-
-				head = heading_text;
-
-				loadingScreenAD.ad_heading = head;
+				Ads_Placements[1].TryGetValue("heading_text", out heading_text);
 
 
-
-				Ads_Placements[1].TryGetValue("body_text", out body_text);//bodyText = body_text
-
-				bodyText = body_text;
-				loadingScreenAD.ad_body = bodyText;
+				loadingScreenAD.ad_heading = heading_text;
 
 
 
-				Ads_Placements[1].TryGetValue("game_link", out game_link);//linkText = game_link
-				linkText = game_link;
+				Ads_Placements[1].TryGetValue("body_text", out body_text);
 
-				loadingScreenAD.ad_link = linkText;
+				loadingScreenAD.ad_body = body_text;
+
+
+
+				Ads_Placements[1].TryGetValue("game_link", out game_link);
+
+				loadingScreenAD.ad_link = game_link;
 
 
 
 				//Ad Object 03
-				string ad2_URL;//ad2_URL
-
-
-
-				Ads_Placements[2].TryGetValue("image_url", out image_url);//ad2_URL = image_url
-
-				ad2_URL = image_url;
-				WWW ad2image = new WWW(ad2_URL);//ad2image
+				Ads_Placements[2].TryGetValue("image_url", out image_url);
+				WWW ad2image = new WWW(image_url);//ad2image
 				yield return ad2image;
 				Debug.Log ("04");
 
@@ -422,34 +396,27 @@ public class LanteVexADS : MonoBehaviour {
 				Ads_Placements[2].TryGetValue("heading_text", out heading_text);
 
 
-				head = heading_text;
 
 
-				gameplayAD.ad_heading = head;
+				gameplayAD.ad_heading = heading_text;
 
 
 
 				Ads_Placements[2].TryGetValue("body_text", out body_text);
 
-				bodyText = body_text;
-				gameplayAD.ad_body = bodyText;
+				gameplayAD.ad_body = body_text;
 
 
 
 				Ads_Placements[2].TryGetValue("game_link", out game_link);
-				linkText = game_link;
 
-				gameplayAD.ad_link = linkText;
+				gameplayAD.ad_link = game_link;
 
 
 
 				//Ad Object 04
-				string ad3_URL;
-
 				Ads_Placements[3].TryGetValue("image_url", out image_url);
-
-				ad3_URL = image_url;
-				WWW ad3image = new WWW(ad3_URL);
+				WWW ad3image = new WWW(image_url);
 				yield return ad3image;
 				Debug.Log ("05");
 
@@ -457,24 +424,21 @@ public class LanteVexADS : MonoBehaviour {
 
 				Ads_Placements[3].TryGetValue("heading_text", out heading_text);
 
-				head = heading_text;
 
 
-				panelsAD.ad_heading = head;
+				panelsAD.ad_heading = heading_text;
 
 
 
 				Ads_Placements[3].TryGetValue("body_text", out body_text);
 
-				bodyText = body_text;
-				panelsAD.ad_body = bodyText;
+				panelsAD.ad_body = body_text;
 
 
 
 				Ads_Placements[3].TryGetValue("game_link", out game_link);
-				linkText = game_link;
 
-				panelsAD.ad_link = linkText;
+				panelsAD.ad_link = game_link;
 
 
 
