@@ -46,19 +46,16 @@ public class AppInstallAD : MonoBehaviour
 
 			//Display Ad
 			//Heading Text
-			string headingText = appInstallAd.GetHeadlineText();
 			// Filling the UI waits for Update because the load event may arrive off the main
 			// thread, where Unity objects should not be touched; the handler only stores the ad
 			// and raises the flag.
-			adHeadingText.text = headingText;
+			adHeadingText.text = appInstallAd.GetHeadlineText();
 
 			//Body Text
-			string bodyText = appInstallAd.GetBodyText();
-			adBodyText.text = bodyText;
+			adBodyText.text = appInstallAd.GetBodyText();
 
 			//Icon Image
-			Texture2D iconAdText = appInstallAd.GetIconTexture();
-			AdIcon.texture = iconAdText;
+			AdIcon.texture = appInstallAd.GetIconTexture();
 
 			//Ad Clickability
 			//Icon Image
