@@ -100,12 +100,12 @@ public class AppInstallAD : MonoBehaviour
 	public void LoadAD()
 	{
 		//Native App Install AD
-		AdLoader appInstallad = new AdLoader.Builder(LanteVexADS.admobNativeID_Static).ForNativeAppInstallAd().Build();
+		AdLoader appInstallAdLoader = new AdLoader.Builder(LanteVexADS.admobNativeID_Static).ForNativeAppInstallAd().Build();
 
 		//Google Mobile Events
-		appInstallad.OnAdFailedToLoad += HandleNativeAdFailed;
-		appInstallad.OnNativeAppInstallAdLoaded += HandleNativeAppInstallAdLoaded;
-		appInstallad.LoadAd(new AdRequest.Builder().Build());
+		appInstallAdLoader.OnAdFailedToLoad += HandleNativeAdFailed;
+		appInstallAdLoader.OnNativeAppInstallAdLoaded += HandleNativeAppInstallAdLoaded;
+		appInstallAdLoader.LoadAd(new AdRequest.Builder().Build());
 
 	}
 }

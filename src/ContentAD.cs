@@ -123,16 +123,16 @@ public class ContentAD : MonoBehaviour
 	{
 		// Each call builds a new loader and subscribes new handlers, so calling LoadAD again adds
 		// another request rather than replacing the first.
-		AdLoader contentad = new AdLoader.Builder(LanteVexADS.admobNativeID_Static).ForNativeContentAd().Build();
+		AdLoader contentAdLoader = new AdLoader.Builder(LanteVexADS.admobNativeID_Static).ForNativeContentAd().Build();
 
 		//Google Mobile Events
 		//No Ad Loaded
-		contentad.OnAdFailedToLoad += HandleNativeAdFailed;
+		contentAdLoader.OnAdFailedToLoad += HandleNativeAdFailed;
 
 		//Ad Loaded
-		contentad.OnNativeContentAdLoaded += HandleNativeContentAdLoaded;
+		contentAdLoader.OnNativeContentAdLoaded += HandleNativeContentAdLoaded;
 
 		//Load Ad
-		contentad.LoadAd(new AdRequest.Builder().Build());
+		contentAdLoader.LoadAd(new AdRequest.Builder().Build());
 	}
 }
